@@ -32,31 +32,9 @@ namespace jeiba
                 MessageBox.Show("请选中文本");
                 temp = 1;
             }
-            List<string> listsimily = new List<string>();
-            listsimily.Clear();
             if (temp == 0)
             {
-                var curpath = "";
-                curpath = Directory.GetCurrentDirectory();
-                var path = File.ReadAllText(curpath + "\\tezheng.txt", Encoding.UTF8);
-                string[] tezhengsplit = find_str(@"[\u4e00-\u9fa5\d\w]+", path);
-                foreach (var one in tezhengsplit)
-                {
-                    // Similarity is scaled to 0–100. Only 50–99 is kept, so an identical term at
-                    // 100 is not listed as similar.
-                    var result = Convert.ToInt32(LevenshteinDistance.Instance.LevenshteinDistancePercent(richTextBox3.SelectedText, one) * 100);
-                    if (result >= 50 && result < 100)
-                    {
-                        listsimily.Add(one);
-
-                    }
-                    // Also lists longer terms ending with the selection, e.g. "第一齿轮" for "齿轮".
-                    if (one.Contains(richTextBox3.SelectedText)&&one!= richTextBox3.SelectedText&& one.IndexOf(richTextBox3.SelectedText)+ richTextBox3.SelectedText.Length==one.Length)
-                    {
-                        listsimily.Add(one);
-
-                    }
-                }
+                List<string> listsimily = xiangsitezheng(richTextBox3.SelectedText);
                 if (listsimily.Count == 0)
                 {
                     // A placeholder keeps the result window from opening empty.
@@ -73,6 +51,54 @@ namespace jeiba
 
         }
 
+
+        /// <summary>
+        /// The terms of tezheng.txt similar to chazhao: similarity 50–99 by LevenshteinDistance, or a
+        /// longer term ending with it.
+        /// </summary>
+        private List<string> xiangsitezheng(string chazhao)
+        {
+            List<string> listsimily = new List<string>();
+            var curpath = "";
+            curpath = Directory.GetCurrentDirectory();
+            var path = File.ReadAllText(curpath + "\\tezheng.txt", Encoding.UTF8);
+            string[] tezhengsplit = find_str(@"[\u4e00-\u9fa5\d\w]+", path);
+            foreach (var one in tezhengsplit)
+            {
+                // Similarity is scaled to 0–100. Only 50–99 is kept, so an identical term at
+                // 100 is not listed as similar.
+                var result = Convert.ToInt32(LevenshteinDistance.Instance.LevenshteinDistancePercent(chazhao, one) * 100);
+                if (result >= 50 && result < 100)
+                {
+                    listsimily.Add(one);
+
+                }
+                // Also lists longer terms ending with the selection, e.g. "第一齿轮" for "齿轮".
+                if (one.Contains(chazhao)&&one!= chazhao&& one.IndexOf(chazhao)+ chazhao.Length==one.Length)
+                {
+                    listsimily.Add(one);
+
+                }
+            }
+            return listsimily;
+        }
+
+        /// <summary>
+        /// The fuzzy half of the search box: highlights in richTextBox3 every occurrence of each
+        /// term similar to richTextBox4's text.
+        /// </summary>
+        private void mohuchazhao()
+        {
+            foreach (var one in xiangsitezheng(richTextBox4.Text))
+            {
+                foreach (var one2 in find_pos0(one, richTextBox3.Text))
+                {
+                    richTextBox3.SelectionStart = one2;
+                    richTextBox3.SelectionLength = one.Length;
+                    richTextBox3.SelectionBackColor = Color.LightGreen;
+                }
+            }
+        }
 
         public static void runScript(string fileName, string arguments)
         {

@@ -6,6 +6,7 @@ using JiebaNet.Segmenter;
 using JiebaNet.Segmenter.Common;
 using System.Text.RegularExpressions;
 using System.Diagnostics;
+using System.Reflection;
 
 namespace jeiba
 {
@@ -117,6 +118,143 @@ namespace jeiba
             }
             return matches.ToArray();
 
+        }
+
+        public static string[] find_str(string patn, string input)
+        {
+            return findpatternall(patn, input);
+        }
+
+        public static int[] find_pos(string patn, string input)
+        {
+            List<int> weizhi = new List<int>();
+            foreach (Match matchs in Regex.Matches(input, patn))
+            {
+                weizhi.Add(matchs.Index);
+            }
+            return weizhi.ToArray();
+        }
+
+        public static int find_count(string patn, string input)
+        {
+            return Regex.Matches(input, patn).Count;
+        }
+
+        /// <summary>
+        /// Positions of the literal text in input, left to right and not overlapping; an empty text
+        /// has none.
+        /// </summary>
+        public static int[] find_pos0(string text, string input)
+        {
+            List<int> weizhi = new List<int>();
+            int pos = text.Length == 0 ? -1 : input.IndexOf(text, StringComparison.Ordinal);
+            while (pos >= 0)
+            {
+                weizhi.Add(pos);
+                pos = input.IndexOf(text, pos + text.Length, StringComparison.Ordinal);
+            }
+            return weizhi.ToArray();
+        }
+
+        public static int find_count0(string text, string input)
+        {
+            return find_pos0(text, input).Length;
+        }
+
+        public static string Regx_replaceall(string input, string patn, string tihuan)
+        {
+            return Regex.Replace(input, patn, tihuan);
+        }
+
+        public static bool ismatch(string patn, string input)
+        {
+            return Regex.IsMatch(input, patn);
+        }
+
+        /// <summary>
+        /// Calls a protected On... method of the button, so the button acts as if clicked.
+        /// </summary>
+        private void callButtonEvent(Button btn, string EventName)
+        {
+            btn.GetType().GetMethod(EventName, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(btn, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// The number of the claim holding pos; a claim starts at a line beginning with its number
+        /// and ".", "．" or "、". 0 before the first claim.
+        /// </summary>
+        public static int PosToClaim(int pos, string text)
+        {
+            int claim = 0;
+            foreach (Match matchs in Regex.Matches(text, @"(?<=^|\n)(\d+)[\.．、]"))
+            {
+                if (matchs.Index <= pos)
+                {
+                    claim = Convert.ToInt32(matchs.Groups[1].Value);
+                }
+            }
+            return claim;
+        }
+
+        /// <summary>
+        /// The text of claim n, from its number up to the next claim.
+        /// </summary>
+        public static string quanliyaoqiuwenben(int n, string text)
+        {
+            return Regex.Match(text, @"(?<=^|\n)" + n + @"[\.．、][\s\S]*?(?=\n\d+[\.．、]|$)").Value;
+        }
+
+        /// <summary>
+        /// The numbers of the lower claims that claim n cites: "权利要求1", "权利要求1或2",
+        /// "权利要求1、2或3", and ranges "1-3" and "1至3".
+        /// </summary>
+        public static string[] Claimtofangan(int n, string text)
+        {
+            List<string> fangan = new List<string>();
+            foreach (string yinyong in find_str(@"(?<=权利要求)\d+(?:[、，,或者\-—~～至到]+\d+)*", quanliyaoqiuwenben(n, text)))
+            {
+                foreach (string duan in Regex.Split(yinyong, "[、，,或者]+"))
+                {
+                    string[] shuzi = find_str(@"\d+", duan);
+                    for (int i = Convert.ToInt32(shuzi[0]); i <= Convert.ToInt32(shuzi[shuzi.Length - 1]); i++)
+                    {
+                        if (i < n && !fangan.Contains(i.ToString()))
+                        {
+                            fangan.Add(i.ToString());
+                        }
+                    }
+                }
+            }
+            return fangan.ToArray();
+        }
+
+        /// <summary>
+        /// The technical scheme of claim m: its text and, recursively, that of every claim it cites.
+        /// </summary>
+        public static string jishufanganTostring(string m, string text)
+        {
+            string fangan = quanliyaoqiuwenben(Convert.ToInt32(m), text);
+            foreach (string one in Claimtofangan(Convert.ToInt32(m), text))
+            {
+                fangan += jishufanganTostring(one, text);
+            }
+            return fangan;
+        }
+
+        /// <summary>
+        /// The text of pos's claim from its start up to pos.
+        /// </summary>
+        public static string beforeposclaimstring(int pos, string text)
+        {
+            int kaitou = 0;
+            foreach (int one in find_pos(@"(?<=^|\n)\d+[\.．、]", text))
+            {
+                if (one <= pos)
+                {
+                    kaitou = one;
+                }
+            }
+            return text.Substring(kaitou, pos - kaitou);
         }
 
 

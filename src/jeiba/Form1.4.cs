@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace jeiba
@@ -8,5 +9,27 @@ namespace jeiba
         /// Static, so all Form1 instances share one value; starts empty, not null.
         /// </summary>
         public static string tongzhishu = "";
+
+        private string temp = "";
+        private int start;
+        private int rich2;
+        private int rich3;
+        private int zengliangsousuo;
+        private int kaishi;
+        private string bijiaotemp = "";
+        private string jiebafenci = "";
+        private string jiebafencitiqu = "";
+        private string[] quanjutezheng;
+        private bool suofufenxiisend;
+        private List<int> wenben2hangshu = new List<int>();
+        private List<int> wenben3weizhi = new List<int>();
+        private bool shuomingshu_fenxi;
+        private string temphebing = "";
+        private static string regInt = @"^[+-]?\d+$";
+
+        public Form1()
+        {
+            InitializeComponent();
+        }
     }
 }

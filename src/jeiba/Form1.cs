@@ -9,6 +9,7 @@ namespace jeiba {
     using System.IO;
     using JiebaNet.Segmenter.PosSeg;
     using JiebaNet.Segmenter;
+    using static 超级形缺工具.Form8;
 
     public partial class Form1 : Form {
         public void tezhengtiqu() {
@@ -80,7 +81,7 @@ namespace jeiba {
                 var segmenter = new PosSegmenter();
                 {
                     string text = jiancing1;
-                    var result = segmenter.Cut(text, hmmEnabled:true);
+                    var result = segmenter.Cut(text, hmm: true);
                     string fenci = (string.Join(" ", result.Select(token => string.Format("{0}/{1}", token.Word, token.Flag))));
                     // Star, '#' and digit tokens tagged x turn into '#' separators. This must run
                     // before the spaces are removed at 77.
@@ -479,7 +480,7 @@ namespace jeiba {
                                 var segmenter1 = new PosSegmenter();
 
                                 string text = qianquedian.Substring(tezhengpiancuo, jielvweidu);
-                                var result1 = segmenter1.Cut(text, hmmEnabled: true);
+                                var result1 = segmenter1.Cut(text, hmm: true);
                                 Console.WriteLine(string.Join(" ", result1.Select(token => string.Format("{0}/{1}", token.Word, token.Flag))));
                                 string gsdsg = (string.Join(" ", result1.Select(token => string.Format("{0}/{1}", token.Word, token.Flag))));
                                 // The "$" anchors on the last token's tag. This accepts n, nz, vn,
@@ -509,7 +510,7 @@ namespace jeiba {
                                 var segmenter1 = new PosSegmenter();
 
                                 string text = qianquedian.Substring(tezhengpiancuo, jielvweidu);
-                                var result1 = segmenter1.Cut(text, hmmEnabled: true);
+                                var result1 = segmenter1.Cut(text, hmm: true);
                                 Console.WriteLine(string.Join(" ", result1.Select(token => string.Format("{0}/{1}", token.Word, token.Flag))));
                                 string gsdsg = (string.Join(" ", result1.Select(token => string.Format("{0}/{1}", token.Word, token.Flag))));
                                 if (ismatch(@"/[a-z]?n[a-z]?\d?\d?\d?$", gsdsg))
@@ -593,7 +594,7 @@ namespace jeiba {
                     var segmenter1 = new PosSegmenter();
 
                     string text = qianquedian;
-                    var result1 = segmenter1.Cut(text, hmmEnabled: true);
+                    var result1 = segmenter1.Cut(text, hmm: true);
                     Console.WriteLine(string.Join(" ", result1.Select(token => string.Format("{0}/{1}", token.Word, token.Flag))));
                     string gsdsg = (string.Join(" ", result1.Select(token => string.Format("{0}/{1}", token.Word, token.Flag))));
                     // Any letter n counts here, including one inside a word, not only in a tag.
