@@ -506,6 +506,29 @@ namespace jeiba
             t.SetToolTip(this.button4, "权利要求分析第2部，技术术语不一致分析！");
         }
 
+        private void button4_Click(object sender, EventArgs e)
+        {
+            LoadingHelper.ShowLoading("正在进行术语不一致分析请稍后", this, new ParameterizedThreadStart((o) =>
+            {
+                tezhengtiqu();
+            }));
+            // Steps 3 and 4 read the extracted terms from tezheng1.txt.
+            string tezheng = File.ReadAllText(Directory.GetCurrentDirectory() + "\\tezheng.txt", Encoding.UTF8);
+            File.WriteAllText(Directory.GetCurrentDirectory() + "\\tezheng1.txt", tezheng);
+            List<string> buyizhi = new List<string>();
+            foreach (string one in find_str(@"[^\*#]+", tezheng))
+            {
+                foreach (string one2 in xiangsitezheng(one))
+                {
+                    if (!buyizhi.Contains(one2 + "——" + one) && !buyizhi.Contains(one + "——" + one2))
+                    {
+                        buyizhi.Add(one + "——" + one2);
+                    }
+                }
+            }
+            richTextBox2.Text = "术语不一致分析：\n" + string.Join("\n", buyizhi.ToArray());
+        }
+
         private void radioButton2_CheckedChanged(object sender, EventArgs e)
         {
 
@@ -550,6 +573,13 @@ namespace jeiba
             Form4 fm4 = new Form4();
             fm4.ShowDialog();
 
+        }
+
+        private void button7_Click(object sender, EventArgs e)
+        {
+            shuomingshu_fenxi = true;
+            Form8 fm8 = new Form8();
+            fm8.Show();
         }
 
         private void 权利要求添加附图标记ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -839,8 +869,7 @@ namespace jeiba
                 task.Start();
                 kaishi = kaishi + 1;
             }
-            
-            if (zengliangsousuo == 1)
+            else if (zengliangsousuo == 1)
             {
                 
                 task.Start();
@@ -1035,6 +1064,8 @@ namespace jeiba
             string resultivat = richTextBox3.Text;
 
             List<string> bothsep = new List<string>();
+            wenben2hangshu.Clear();
+            wenben3weizhi.Clear();
             Dictionary<int, int> distinguish = new Dictionary<int, int>();
             double NumSectencs = 1;
             double NumSectencs2 = 1;
@@ -1111,6 +1142,7 @@ namespace jeiba
                                 {
                                     richTextBox2.BackColor = Color.White;
                                     bothsep.Add(NumSectencs.ToString() + "权利要求" + RightClaim.ToString() + "引用权" + one5 + "时：特征（" + one + "）首次出现，应当注意！！");
+                                    wenben3weizhi.Add(one2);
 
                                     richTextBox3.SelectionStart = one2;
                                     richTextBox3.SelectionLength = one.Length;
@@ -1133,6 +1165,15 @@ namespace jeiba
             }
         
             richTextBox2.AppendText("\n其中黄色特征为单个技术方案中首次出现的特征，需要人工核对来判断是否导致权利要求不清楚！\n***********特征首次出现分析*********：\n" + string.Join("\n", bothsep.ToArray()));
+            // Each result line stands for the position recorded beside it; its line number is
+            // computed as the locating handlers compute it.
+            int hangweizhi = richTextBox2.Text.Length - string.Join("\n", bothsep.ToArray()).Length;
+            foreach (string one6 in bothsep)
+            {
+                wenben2hangshu.Add(richTextBox2.GetLineFromCharIndex(hangweizhi) + 1);
+                hangweizhi += one6.Length + 1;
+            }
+            suofufenxiisend = true;
             richTextBox2.Focus();
         }
 

@@ -30,6 +30,20 @@ namespace jeiba
         public Form1()
         {
             InitializeComponent();
+            checkBox1.Checked = System.IO.File.ReadAllText("说明书提醒.txt") == "true";
+        }
+
+        /// <summary>
+        /// Online mode (radioButton1, checked at every start) updates the program and the
+        /// dictionaries once the form is visible.
+        /// </summary>
+        private void Form1_Shown(object sender, System.EventArgs e)
+        {
+            if (radioButton1.Checked)
+            {
+                zidongjiancegengxin();
+                zidonggengxinciku();
+            }
         }
     }
 }

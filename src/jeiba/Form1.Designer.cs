@@ -258,6 +258,7 @@ namespace jeiba
             this.button4.TabIndex = 7;
             this.button4.Text = "2.术语不一致分析";
             this.button4.UseVisualStyleBackColor = true;
+            this.button4.Click += new System.EventHandler(this.button4_Click);
             this.button4.MouseHover += new System.EventHandler(this.button4_MouseHover);
             // 
             // button3
@@ -290,6 +291,7 @@ namespace jeiba
             this.button7.TabIndex = 10;
             this.button7.Text = "说明书核查";
             this.button7.UseVisualStyleBackColor = true;
+            this.button7.Click += new System.EventHandler(this.button7_Click);
             // 
             // button31
             // 
@@ -451,6 +453,7 @@ namespace jeiba
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "权利要求分析";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
+            this.Shown += new System.EventHandler(this.Form1_Shown);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.contextMenuStrip1.ResumeLayout(false);
