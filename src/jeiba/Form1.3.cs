@@ -211,9 +211,9 @@ namespace jeiba
         public static string[] Claimtofangan(int n, string text)
         {
             List<string> fangan = new List<string>();
-            foreach (string yinyong in find_str(@"(?<=权利要求)\d+(?:[、，,或者\-—~～至到]+\d+)*", quanliyaoqiuwenben(n, text)))
+            foreach (string yinyong in find_str(@"(?<=权利要求)\d+(?:[、或\-至]\d+)*", quanliyaoqiuwenben(n, text)))
             {
-                foreach (string duan in Regex.Split(yinyong, "[、，,或者]+"))
+                foreach (string duan in Regex.Split(yinyong, "[、或]"))
                 {
                     string[] shuzi = find_str(@"\d+", duan);
                     for (int i = Convert.ToInt32(shuzi[0]); i <= Convert.ToInt32(shuzi[shuzi.Length - 1]); i++)
