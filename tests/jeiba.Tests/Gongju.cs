@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -23,7 +24,7 @@ namespace jeiba.Tests
                 Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
                 try { test(); }
                 catch (Exception ex) { cuowu = ex; }
-                foreach (Form fm in new FormCollectionCopy())
+                foreach (Form fm in Application.OpenForms.Cast<Form>().ToList())
                     fm.Dispose();
             });
             thread.SetApartmentState(ApartmentState.STA);
@@ -31,11 +32,6 @@ namespace jeiba.Tests
             thread.Join();
             if (cuowu != null)
                 throw new Exception(cuowu.Message, cuowu);
-        }
-
-        class FormCollectionCopy : System.Collections.Generic.List<Form>
-        {
-            public FormCollectionCopy() { foreach (Form fm in Application.OpenForms) Add(fm); }
         }
 
         /// <summary>Form1 shown offline, so that no update check runs.</summary>
