@@ -1165,12 +1165,12 @@ namespace jeiba
             }
         
             richTextBox2.AppendText("\n其中黄色特征为单个技术方案中首次出现的特征，需要人工核对来判断是否导致权利要求不清楚！\n***********特征首次出现分析*********：\n" + string.Join("\n", bothsep.ToArray()));
-            // Each result line stands for the position recorded beside it; its line number is
-            // computed as the locating handlers compute it.
+            // Each result stands for the position recorded beside it; its line number is the line of
+            // its last character, where the sentence ends, as the tooltip asks the user to double-click.
             int hangweizhi = richTextBox2.Text.Length - string.Join("\n", bothsep.ToArray()).Length;
             foreach (string one6 in bothsep)
             {
-                wenben2hangshu.Add(richTextBox2.GetLineFromCharIndex(hangweizhi) + 1);
+                wenben2hangshu.Add(richTextBox2.GetLineFromCharIndex(hangweizhi + one6.Length - 1) + 1);
                 hangweizhi += one6.Length + 1;
             }
             suofufenxiisend = true;

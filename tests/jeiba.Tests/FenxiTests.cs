@@ -53,13 +53,17 @@ namespace jeiba.Tests
             Sta(() =>
             {
                 Form1 fm = Buzhou2(Quanliyaoqiu);
-                Click(fm, "button3");
                 RichTextBox r2 = Get<RichTextBox>(fm, "richTextBox2");
-                System.Drawing.Point dian = r2.GetPositionFromCharIndex(r2.Text.IndexOf("权利要求4引用权1时：特征（电机）"));
+                r2.Width = 200;
+                Click(fm, "button3");
+                int mo = r2.Text.IndexOf("！！", r2.Text.IndexOf("权利要求3引用权1时：特征（转轴）")) + 1;
+                Assert.NotEqual(r2.GetLineFromCharIndex(r2.Text.IndexOf("权利要求3引用权1时")), r2.GetLineFromCharIndex(mo));
+                r2.SelectionStart = mo;
+                System.Drawing.Point dian = r2.GetPositionFromCharIndex(mo);
                 typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(r2, new object[] { new MouseEventArgs(MouseButtons.Left, 2, dian.X + 2, dian.Y + 2, 0) });
                 RichTextBox r3 = Get<RichTextBox>(fm, "richTextBox3");
-                Assert.Equal("电机", r3.SelectedText);
-                Assert.Equal(4, Form1.PosToClaim(r3.SelectionStart, r3.Text));
+                Assert.Equal("转轴", r3.SelectedText);
+                Assert.Equal(3, Form1.PosToClaim(r3.SelectionStart, r3.Text));
             });
         }
 
