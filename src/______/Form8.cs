@@ -238,8 +238,8 @@ namespace 超级形缺工具
                         }
                         // Widens while the window still repeats in the whole description;
                         // lastjinbufen holds the last repeated window, and the loop stops at the
-                        // start of inputstr.
-                        while (Form1.find_count(curstr, shumingshuallstr) > 1)
+                        // start of inputstr, also when the window already reaches it.
+                        while (customjin < indexxx && Form1.find_count(curstr, shumingshuallstr) > 1)
                         {
                             lastjinbufen = curstr;
                             customjin += 1;
@@ -423,9 +423,10 @@ namespace 超级形缺工具
 
                 int[] temppositionshow = Form1.find_pos(@"\[\d+\]", sltmepstr);
                 string[] tempstrshow = Form1.find_str(@"\[\d+\]", sltmepstr);
-                // At least one [nnnn] paragraph marker must be present; only the text after the
-                // last one is kept.
-                sltmepstr = sltmepstr.Substring(temppositionshow[temppositionshow.Length - 1] + tempstrshow[tempstrshow.Length - 1].Length);
+                // Only the text after the last [nnnn] paragraph marker is kept; without one the
+                // whole section stays.
+                if (temppositionshow.Length > 0)
+                    sltmepstr = sltmepstr.Substring(temppositionshow[temppositionshow.Length - 1] + tempstrshow[tempstrshow.Length - 1].Length);
 
 
                 List<string> filter = new List<string>();
@@ -448,15 +449,19 @@ namespace 超级形缺工具
                 {
                     foreach (var item in cisqtihuan2)
                     {
-                        if (!filter.Contains(item))
+                        // Numeral-first entries such as "1-底座" become "底座1"; the others, such as
+                        // "U形架", carry no numeral and are left out.
+                        string end = Regex.Replace(item, "^(\\d+[a-zA-Z]*)[\\-—]?([a-zA-Z]*[\\u4e00-\\u9fa5]+)$", "$2$1");
+                        if (end != item && !filter.Contains(end))
                         {
-                            filter.Add(item);
+                            filter.Add(end);
                         }
                     }
                 }
                 else
                 {
-                    if (cisqtihuan1.Length == 0 & cisqtihuan2.Length == 0)
+                    // Without an isolated numeral no separator can be found either.
+                    if (cisqtihuan1.Length == 0 & cisqtihuan2.Length == 0 || Form1.find_count("(?<![\\u4e00-\\u9fa5])[\\da-zA-Z']+(?![\\u4e00-\\u9fa5])", sltmepstr) == 0)
                     {
 
                     }
@@ -465,7 +470,7 @@ namespace 超级形缺工具
                         //标识符为中文时1位置前置两者相等，标识符是后置则刚刚相反
                         int[] cisqtihuan3 = Form1.find_pos("[a-zA-Z]*[\\u4e00-\\u9fa5]+[\\da-zA-Z]*", sltmepstr);
                         int[] cisqtihuan4 = Form1.find_pos("(?<![\\u4e00-\\u9fa5])[\\da-zA-Z']+(?![\\u4e00-\\u9fa5])", sltmepstr);
-                        string cisqtihuan5 = sltmepstr.Substring(cisqtihuan3[0], cisqtihuan4[0] - cisqtihuan3[0]);
+                        string cisqtihuan5 = sltmepstr.Substring(Math.Min(cisqtihuan3[0], cisqtihuan4[0]), Math.Abs(cisqtihuan4[0] - cisqtihuan3[0]));
                         //首先寻找第一个标识符。
                         cisqtihuan5 = Form1.find_str("[^\\u4e00-\\u9fa5\\da-zA-Z]", cisqtihuan5)[0];
                         // Name-first layout: the separator is dropped so each entry reads name
@@ -479,19 +484,21 @@ namespace 超级形缺工具
                                 filter.Add(end);
                             }
                         }
+                        // Numeral-first layout: the separator is dropped and the numeral moves
+                        // behind the name.
                         if (cisqtihuan3[0] > cisqtihuan4[0])
                         {
-                            string[] allcisqtihuan2 = Form1.find_str("[a-zA-Z]*[\\u4e00-\\u9fa5]+[\\da-zA-Z]*" + cisqtihuan5 + "[\\da-zA-Z]+[\\-—\\da-zA-Z']*[\\da-zA-Z]*", sltmepstr);
+                            string[] allcisqtihuan2 = Form1.find_str("[\\da-zA-Z]+[\\-—\\da-zA-Z']*[\\da-zA-Z]*" + cisqtihuan5 + "[a-zA-Z]*[\\u4e00-\\u9fa5]+[\\da-zA-Z]*", sltmepstr);
                             foreach (var item in allcisqtihuan2)
                             {
-                                string end = Regex.Replace(item, "([a-zA-Z]*[\\u4e00-\\u9fa5]+[\\da-zA-Z]*)" + cisqtihuan5 + "([\\da-zA-Z]+[\\-—\\da-zA-Z']*[\\da-zA-Z]*)", "$2$1");
+                                string end = Regex.Replace(item, "([\\da-zA-Z]+[\\-—\\da-zA-Z']*[\\da-zA-Z]*)" + cisqtihuan5 + "([a-zA-Z]*[\\u4e00-\\u9fa5]+[\\da-zA-Z]*)", "$2$1");
                                 filter.Add(end);
                             }
                         }
-                        str2 = string.Join(",", filter.ToArray());
 
                     }
                 }
+                str2 = string.Join(",", filter.ToArray());
             }
 
             //附图说明部分处理完毕 处理具体实施部分
@@ -668,9 +675,9 @@ namespace 超级形缺工具
             foreach (var po in result)
             {
                 string stmpstr = Regex.Replace(po, @"[\da-zA-Z]+[\-—\da-zA-Z']*[\da-zA-Z]*", "");
-                // When ';' + bare name is found more than once, the name carries several numerals,
-                // and those results are grouped into tempquchong as well.
-                if (Form1.find_count0(";" + stmpstr, allresultstr) > 1)
+                // When more than one result is the bare name followed by a numeral, the name
+                // carries several numerals, and those results are grouped into tempquchong as well.
+                if (Form1.find_count(@"(?<=;)" + stmpstr + @"[\da-zA-Z]+[\-—\da-zA-Z']*[\da-zA-Z]*", allresultstr) > 1)
                 {
                     string[] elemeted = Form1.find_str(@"(?<=;)" + stmpstr + @"[\da-zA-Z]+[\-—\da-zA-Z']*[\da-zA-Z]*", allresultstr);
                     if (!tempquchong.Contains(string.Join(";", elemeted)))
