@@ -116,6 +116,8 @@ namespace jeiba
                 p.StartInfo.CreateNoWindow = false;
 
                 p.Start();
+                // The error output is read to its end, so a full pipe cannot block the child.
+                p.StandardError.ReadToEnd();
                 p.WaitForExit();
             }
             finally { p.Close(); }
@@ -357,12 +359,11 @@ namespace jeiba
 
                 }
 
+                // A caret at or before the first occurrence wraps around to the last one.
                 if (helplist.Count == 0)
                 {
-                    start = richTextBox3.Text.Length;
-                    return;
+                    helplist.Add(pos[pos.Length - 1]);
                 }
-                else
                 {
 
                     int[] pos2 = helplist.ToArray();
@@ -439,7 +440,7 @@ namespace jeiba
             {
                 richTextBox2.Focus();
                 rich3 = rich3 + 1;
-                ToolTip t = new ToolTip();
+                ToolTip t = tishi;
                 t.AutoPopDelay = 5000;
                 t.InitialDelay = 500;
                 t.ReshowDelay = 500;
@@ -465,7 +466,7 @@ namespace jeiba
 
         private void button10_MouseHover(object sender, EventArgs e)
         {
-            ToolTip t = new ToolTip();
+            ToolTip t = tishi;
             t.AutoPopDelay = 10000;
             t.InitialDelay = 500;
             t.ReshowDelay = 500;
@@ -475,7 +476,7 @@ namespace jeiba
 
         private void button32_MouseHover(object sender, EventArgs e)
         {
-            ToolTip t = new ToolTip();
+            ToolTip t = tishi;
             t.AutoPopDelay = 10000;
             t.InitialDelay = 500;
             t.ReshowDelay = 500;
@@ -486,7 +487,7 @@ namespace jeiba
 
         private void button31_MouseHover(object sender, EventArgs e)
         {
-            ToolTip t = new ToolTip();
+            ToolTip t = tishi;
             t.AutoPopDelay = 10000;
             t.InitialDelay = 500;
             t.ReshowDelay = 500;
@@ -497,7 +498,7 @@ namespace jeiba
 
         private void button4_MouseHover(object sender, EventArgs e)
         {
-            ToolTip t = new ToolTip();
+            ToolTip t = tishi;
             t.AutoPopDelay = 10000;
             t.InitialDelay = 500;
             t.ReshowDelay = 500;
@@ -536,7 +537,7 @@ namespace jeiba
 
         private void label5_MouseHover(object sender, EventArgs e)
         {
-            ToolTip t = new ToolTip();
+            ToolTip t = tishi;
             t.AutoPopDelay = 5000;
             t.InitialDelay = 500;
             t.ReshowDelay = 500;
@@ -547,7 +548,7 @@ namespace jeiba
 
         private void radioButton1_MouseHover(object sender, EventArgs e)
         {
-            ToolTip t = new ToolTip();
+            ToolTip t = tishi;
             t.AutoPopDelay = 5000;
             t.InitialDelay = 500;
             t.ReshowDelay = 500;
@@ -558,7 +559,7 @@ namespace jeiba
 
         private void radioButton2_MouseHover(object sender, EventArgs e)
         {
-            ToolTip t = new ToolTip();
+            ToolTip t = tishi;
             t.AutoPopDelay = 5000;
             t.InitialDelay = 500;
             t.ReshowDelay = 500;
@@ -693,7 +694,7 @@ namespace jeiba
                 }
                 // Wraps each run of digits, letters and hyphens in parentheses, e.g. "齿轮12a"
                 // becomes "齿轮(12a)".
-                biaoji = Regex.Replace(biaoji, @"([\da-zA-Z\-]+)(?![u4e00-\u9fa5])", "($1)");
+                biaoji = Regex.Replace(biaoji, @"([\da-zA-Z\-]+)(?![\u4e00-\u9fa5])", "($1)");
                 string[] whole = find_str(@"[^\n]+", biaoji);
 
                 string resulttect = richTextBox3.Text;
@@ -702,7 +703,7 @@ namespace jeiba
                 // characters after the replace, so the caret is shifted by num * bi. Example:
                 // caret 30, one earlier hit, line "齿轮(12)" for "齿轮" gives bi 4 and a new caret of
                 // 34.
-                int[] pos6 = find_pos(richTextBox3.SelectedText, richTextBox3.Text);
+                int[] pos6 = find_pos0(richTextBox3.SelectedText, richTextBox3.Text);
 
                 foreach (var onepp in pos6)
                 {
@@ -717,10 +718,9 @@ namespace jeiba
 
                 foreach (var one in whole)
                 {
-                    // Every line must contain at least one CJK or Latin letter, or [0] throws. A
-                    // line is accepted when its first name run is at most one character longer
-                    // than the selection.
-                    int sd = find_str(@"[\u4e00-\u9fa5a-zA-Z]+", one)[0].Length;
+                    // A line is accepted when its first name run is at most one character longer
+                    // than the selection; a line without one, such as a blank "\r", counts as 0.
+                    int sd = (find_str(@"[\u4e00-\u9fa5a-zA-Z]+", one).FirstOrDefault() ?? "").Length;
                     if (one.Contains(richTextBox3.SelectedText)&&sd-richTextBox3.SelectedText.Length<=1)
                     {
                         // The first matching line wins, and every occurrence in the whole text is
@@ -838,9 +838,10 @@ namespace jeiba
 
         private void richTextBox4_TextChanged(object sender, EventArgs e)
         {
-            // A new Task is built per event because a Task can be started only once. The task sets
-            // zengliangsousuo to 0 while it runs, so edits during a pass do not start another
-            // pass. The first edit always starts one through kaishi.
+            // A new Task is built per event because a Task can be run only once. It runs on this
+            // UI thread, since it changes richTextBox3. The task sets zengliangsousuo to 0 while
+            // it runs, so edits during a pass do not start another pass. The first edit always
+            // starts one through kaishi.
             var task=new System.Threading.Tasks.Task(()=>
             {
                 zengliangsousuo = 0;
@@ -866,13 +867,13 @@ namespace jeiba
 
             if(kaishi==0)
             {
-                task.Start();
+                task.RunSynchronously();
                 kaishi = kaishi + 1;
             }
             else if (zengliangsousuo == 1)
             {
                 
-                task.Start();
+                task.RunSynchronously();
 
 
             }
@@ -893,7 +894,7 @@ namespace jeiba
 
             // With "No", Environment.Exit ends the process at once, so the file cleanup below runs
             // only when the dialog is skipped. "Yes" cancels the close and runs the specification
-            // check instead.
+            // check instead, keeping the files.
             if (!shuomingshu_fenxi & ! checkBox1.Checked)
             {
 
@@ -901,6 +902,7 @@ namespace jeiba
                 {
                     e.Cancel = true;
                     button7.PerformClick();
+                    return;
                 }
                 else
                 {
@@ -924,7 +926,7 @@ namespace jeiba
                 File.Delete(temphebing);//给删了
             }
 
-            KillProcessfuck("超级形缺工具.exe");
+            KillProcessfuck("超级形缺工具");
 
 
         }
@@ -1119,10 +1121,9 @@ namespace jeiba
                                     int[] pos3 = find_pos(one3, resultivat);
                                     foreach (var onepos in pos3)
                                     {
-                                        // The upper bound is inclusive, so an occurrence starting
-                                        // right at the end of a longer feature also counts as
-                                        // inside it.
-                                        if (one2 >= onepos & one2 <= onepos + one3.Length)
+                                        // An occurrence starting right at the end of a longer
+                                        // feature is not inside it.
+                                        if (one2 >= onepos & one2 < onepos + one3.Length)
                                         {
                                             sec = true;
                                         }
@@ -1257,7 +1258,7 @@ namespace jeiba
                 // header appended just above.
                 int pos = find_pos(yanse, richTextBox2.Text)[0];
                 richTextBox2.SelectionStart = pos;
-                richTextBox2.SelectionLength = yanse.Length;
+                richTextBox2.SelectionLength = Regex.Unescape(yanse).Length;
                 richTextBox2.SelectionColor = Color.White;
                 richTextBox2.SelectionBackColor = Color.Red;
 
@@ -1272,7 +1273,7 @@ namespace jeiba
 
         private void button1_MouseHover(object sender, EventArgs e)
         {
-            ToolTip t = new ToolTip();
+            ToolTip t = tishi;
             t.AutoPopDelay = 10000;
             t.InitialDelay = 500;
             t.ReshowDelay = 500;
@@ -1283,7 +1284,7 @@ namespace jeiba
 
         private void button3_MouseHover(object sender, EventArgs e)
         {
-            ToolTip t = new ToolTip();
+            ToolTip t = tishi;
             t.AutoPopDelay = 10000;
             t.InitialDelay = 500;
             t.ReshowDelay = 500;
@@ -1294,7 +1295,7 @@ namespace jeiba
 
         private void button8_MouseHover(object sender, EventArgs e)
         {
-            ToolTip t = new ToolTip();
+            ToolTip t = tishi;
             t.AutoPopDelay = 10000;
             t.InitialDelay = 500;
             t.ReshowDelay = 500;
@@ -1354,18 +1355,18 @@ namespace jeiba
 
 
         /// <summary>
-        /// Returns true when a must move after b, for entries shaped like "N-M". A larger N always
-        /// moves later. With equal N, a moves later when b's M is the smaller string, unless either
-        /// M is "0". M values are compared as strings, not numbers, so only equal-length suffixes
+        /// Returns true when a must move after b, for entries shaped like "N-M" or "N". A larger N
+        /// always moves later. With equal N, a moves later when b's M is the smaller string, unless
+        /// either M is "0" or missing. M values are compared as strings, not numbers, so only equal-length suffixes
         /// order numerically. Example: ("3-1","2-5") gives true; ("2-5","2-3") gives true.
         /// </summary>
         public static bool bijiaogang(string a,string b)
         {
-            string acurrenttezheng = findpatternfirst(@"\d+(?=-)", a);
-            string bcurrenttezheng = findpatternfirst(@"\d+(?=-)", b);
+            string acurrenttezheng = findpatternfirst(@"^\d+", a);
+            string bcurrenttezheng = findpatternfirst(@"^\d+", b);
 
 
-            // int.Parse throws unless each entry carries digits directly before a hyphen.
+            // An entry that does not start with digits counts as 0.
             int numa = int.Parse(acurrenttezheng);
             int numb = int.Parse(bcurrenttezheng);
 

@@ -15,10 +15,16 @@ namespace jeiba
 
         private void 使用说明书ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // The relative name resolves against the current working directory, not the
-            // executable's folder. The shell opens it with whatever program handles .pdf.
-            // Exceptions are not caught here.
-            Process.Start("超级形缺工具使用说明书.pdf");
+            // The manual lies beside the program. The shell opens it with whatever program
+            // handles .pdf; where none can, a message says so.
+            try
+            {
+                Process.Start(System.IO.Path.Combine(Application.StartupPath, "超级形缺工具使用说明书.pdf"));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("无法打开使用说明书：" + ex.Message);
+            }
         }
 
 
@@ -278,7 +284,7 @@ namespace jeiba
             {
 
 
-                string[] aaa = findpatternall("\\d+-\\d+", input0);
+                string[] aaa = findpatternall("\\d+-\\d+|\\d+", input0);
                 BubbleSortgang(aaa);
 
                 for (int i = 0; i < aaa.Length; i++)//1
@@ -289,9 +295,9 @@ namespace jeiba
 
                     {
 
-                        // Only the number after the hyphen is compared; the part before it is not.
-                        // So 1-1, 1-2, 1-3, 2-1 gives "1-1—1-3、2-1".
-                        if (Convert.ToInt32(findpatternfirst("(?<=-)\\d+", aaa[k])) + 1 == Convert.ToInt32(findpatternfirst("(?<=-)\\d+", aaa[k + 1])))//前一个数+1=后一个
+                        // The numbers before the hyphen must be equal and the ones after it rise by
+                        // one. So 1-1, 1-2, 1-3, 2-1 gives "1-1—1-3、2-1"; a plain number stays alone.
+                        if (findpatternfirst("\\d+(?=-)", aaa[k]) == findpatternfirst("\\d+(?=-)", aaa[k + 1]) && Convert.ToInt32(findpatternfirst("(?<=-)\\d+", aaa[k])) + 1 == Convert.ToInt32(findpatternfirst("(?<=-)\\d+", aaa[k + 1])))//前一个数+1=后一个
                         {
                             k++;//指针前移
                             j++;//计数器++
@@ -343,8 +349,8 @@ namespace jeiba
                     {
                         int j = 0;
                         int k = i;
-                        // Only each item's first letter goes to stringtoint. The digits beside it
-                        // are not compared.
+                        // Each item's first letter goes to stringtoint; the digits beside it must
+                        // be equal.
                         while (findpatternall("[a-zA-Z]", bbb[k]).Length != 0)//只要还是带字母的就一个一个比
                         {
                             // Checked before bbb[k + 1] is read, so the last item never indexes
@@ -352,7 +358,7 @@ namespace jeiba
                             if (k == bbb.Length - 1 || find_str("[a-zA-Z]", bbb[k + 1]).Length == 0)//到末尾，下一个不是字母
                                 break;
 
-                            else if (stringtoint(findpatternfirst("[a-zA-Z]", bbb[k])) + 1 == stringtoint(findpatternfirst("[a-zA-Z]", bbb[k + 1])))//连续
+                            else if (findpatternfirst("\\d+", bbb[k]) == findpatternfirst("\\d+", bbb[k + 1]) && stringtoint(findpatternfirst("[a-zA-Z]", bbb[k])) + 1 == stringtoint(findpatternfirst("[a-zA-Z]", bbb[k + 1])))//连续
                             {
                                 k++;
                                 j++;
@@ -463,7 +469,7 @@ namespace jeiba
 
             if (find_str("\\d+-\\d+", richTextBox3.Text).Length != 0 && find_str("[a-zA-Z]", richTextBox3.Text).Length == 0)//带数字
             {
-                string[] aaa = findpatternall("\\d+-\\d+", richTextBox3.Text);
+                string[] aaa = findpatternall("\\d+-\\d+|\\d+", richTextBox3.Text);
 
                 BubbleSortgang(aaa);
 
@@ -475,7 +481,7 @@ namespace jeiba
 
                     {
 
-                        if (Convert.ToInt32(findpatternfirst("(?<=-)\\d+", aaa[k])) + 1 == Convert.ToInt32(findpatternfirst("(?<=-)\\d+", aaa[k + 1])))//前一个数+1=后一个
+                        if (findpatternfirst("\\d+(?=-)", aaa[k]) == findpatternfirst("\\d+(?=-)", aaa[k + 1]) && Convert.ToInt32(findpatternfirst("(?<=-)\\d+", aaa[k])) + 1 == Convert.ToInt32(findpatternfirst("(?<=-)\\d+", aaa[k + 1])))//前一个数+1=后一个
                         {
                             k++;//指针前移
                             j++;//计数器++
@@ -527,7 +533,7 @@ namespace jeiba
                             if (k == bbb.Length - 1 || find_str("[a-zA-Z]", bbb[k + 1]).Length == 0)//到末尾，下一个不是字母
                                 break;
 
-                            else if (stringtoint(findpatternfirst("[a-zA-Z]", bbb[k])) + 1 == stringtoint(findpatternfirst("[a-zA-Z]", bbb[k + 1])))//连续
+                            else if (findpatternfirst("\\d+", bbb[k]) == findpatternfirst("\\d+", bbb[k + 1]) && stringtoint(findpatternfirst("[a-zA-Z]", bbb[k])) + 1 == stringtoint(findpatternfirst("[a-zA-Z]", bbb[k + 1])))//连续
                             {
                                 k++;
                                 j++;

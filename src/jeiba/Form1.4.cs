@@ -26,6 +26,7 @@ namespace jeiba
         private bool shuomingshu_fenxi;
         private string temphebing = "";
         private static string regInt = @"^[+-]?\d+$";
+        private ToolTip tishi = new ToolTip();
 
         public Form1()
         {

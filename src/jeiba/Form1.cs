@@ -142,7 +142,7 @@ namespace jeiba {
                         foreach (System.Text.RegularExpressions.Match m in mactches1)
                         {
                             string temp1 = m.Value;
-                            temp1 = System.Text.RegularExpressions.Regex.Replace(temp1, p, @"*$1*");
+                            temp1 = System.Text.RegularExpressions.Regex.Replace(temp1, p, @"*$1*", RegexOptions.IgnoreCase);
                             string[] xinghaoduizhaoxin = find_str(@"[^\*#]+", temp1);
                             {
                                 if (xinghaoduizhaoxin.Length == 0)
@@ -180,9 +180,6 @@ namespace jeiba {
                 }
                 );
             }
-            // This writes the value temp holds on entry. The result of this call is assigned to
-            // temp only at 162.
-            System.IO.File.WriteAllText(path + "\\guolvclaim.txt", temp);
             {
                 // Positions index jiancing as cleaned at 29. They are applied in recorded order,
                 // which the parallel loops leave unordered.
@@ -192,6 +189,7 @@ namespace jeiba {
                 }
                 temp = jiancing;
             }
+            System.IO.File.WriteAllText(path + "\\guolvclaim.txt", temp);
             string[] jizhuntezheng = find_str("[^\\*#\\n ]+", temp);
 
             quanjutezheng = jizhuntezheng;
@@ -349,7 +347,7 @@ namespace jeiba {
                 foreach (System.Text.RegularExpressions.Match m in mactches1)
                 {
                     string temp1 = m.Value;
-                    temp1 = System.Text.RegularExpressions.Regex.Replace(temp1, p, @"*$1*$2*");
+                    temp1 = System.Text.RegularExpressions.Regex.Replace(temp1, p, @"*$1*$2*", RegexOptions.IgnoreCase);
                     string[] xinghaoduizhaoxin = find_str(@"[^\*#]+", temp1);
                     // Each gudingdapei2 entry must yield at least two captured runs; fewer makes
                     // the [0] or [1] index throw. The second term is searched only after the end
@@ -397,7 +395,7 @@ namespace jeiba {
                         foreach (System.Text.RegularExpressions.Match m in mactches1)
                         {
                             string temp1 = m.Value;
-                            temp1 = System.Text.RegularExpressions.Regex.Replace(temp1, p, @"*$1*");
+                            temp1 = System.Text.RegularExpressions.Regex.Replace(temp1, p, @"*$1*", RegexOptions.IgnoreCase);
                             // Every match must capture text other than '*' or '#'; an empty result
                             // makes the [0] index throw.
                             string[] xinghaoduizhaoxin = find_str(@"[^\*#]+", temp1);
@@ -688,12 +686,12 @@ namespace jeiba {
         private void zidongjiancegengxin() {
             string path = System.IO.Directory.GetCurrentDirectory();
             string banben = path + "\\banben.txt";
-            // fanhui is not used further; the comparison at 607 reads the local file directly.
+            // Without a local version file the server's version counts as new.
             String fanhui = System.IO.File.Exists(banben) ? System.IO.File.ReadAllText(banben) : "00000";
             if (System.IO.File.Exists("\\\\cikuserver.example\\\\词库下载\\banben.txt")) {
                 // This is a plain text inequality, not a numeric order. Any difference, older or
                 // newer, is treated as an update.
-                if (System.IO.File.ReadAllText("\\\\cikuserver.example\\\\词库下载\\banben.txt") != System.IO.File.ReadAllText(System.IO.Directory.GetCurrentDirectory() + "\\banben.txt")) {
+                if (System.IO.File.ReadAllText("\\\\cikuserver.example\\\\词库下载\\banben.txt") != fanhui) {
                     System.Windows.Forms.MessageBox.Show("有更新的版本，请点击确认更新");
                     if (System.IO.File.Exists(System.IO.Directory.GetCurrentDirectory() + "\\1.exe")) {
                         // The version file is rewritten before the updater starts, so the prompt

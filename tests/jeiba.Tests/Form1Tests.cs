@@ -12,15 +12,17 @@ namespace jeiba.Tests
 {
     public class Form1Tests
     {
-        [Fact]
-        public void Button32MergesFigureNumbers()
+        [Theory]
+        [InlineData("1a 1b 1c 2 3 4", "1a-1c、2-4")]
+        [InlineData("1-1 1-2 1-3 3", "1-1—1-3、3")]
+        public void Button32MergesFigureNumbers(string bianhao, string hebing)
         {
             Sta(() =>
             {
-                Form1 fm = Chuangkou("1a 1b 1c 2 3 4");
+                Form1 fm = Chuangkou(bianhao);
                 Click(fm, "button32");
-                Assert.Equal("1a-1c、2-4", Get<RichTextBox>(fm, "richTextBox2").Lines[0]);
-                Assert.Equal("1a 1b 1c 2 3 4", Get<RichTextBox>(fm, "richTextBox3").Text);
+                Assert.Equal(hebing, Get<RichTextBox>(fm, "richTextBox2").Lines[0]);
+                Assert.Equal(bianhao, Get<RichTextBox>(fm, "richTextBox3").Text);
             });
         }
 
@@ -45,13 +47,18 @@ namespace jeiba.Tests
             return r3.SelectionBackColor.ToArgb();
         }
 
-        /// <summary>Types into the search box and waits for the background pass to finish.</summary>
+        /// <summary>
+        /// Types into the search box and waits for its pass to finish; a pass that touches the
+        /// boxes from another thread fails and never finishes.
+        /// </summary>
         static void Sousuo(Form1 fm, string text)
         {
+            Control.CheckForIllegalCrossThreadCalls = true;
             Get<RichTextBox>(fm, "richTextBox4").Text = text;
             Stopwatch sw = Stopwatch.StartNew();
             while (Get<string>(fm, "bijiaotemp") != text && sw.ElapsedMilliseconds < 10000)
                 Application.DoEvents();
+            Control.CheckForIllegalCrossThreadCalls = false;
             Assert.Equal(text, Get<string>(fm, "bijiaotemp"));
         }
 

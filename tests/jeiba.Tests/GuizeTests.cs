@@ -8,6 +8,7 @@ namespace jeiba.Tests
         [Theory]
         [InlineData("1-1,1-2,1-3,2-1", "1-1—1-3、2-1")]
         [InlineData("2-1,1-2,1-1", "1-1、1-2、2-1")]
+        [InlineData("3,1-2,1-1", "1-1、1-2、3")]
         [InlineData("5 3 1 2 7 8", "1-3、5、7、8")]
         [InlineData("10 9 8", "8-10")]
         [InlineData("1a 1b 3 1d", "1a、1b、1d、3")]

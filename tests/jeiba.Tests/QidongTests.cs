@@ -66,6 +66,25 @@ namespace jeiba.Tests
             });
         }
 
+        [Fact]
+        public void StartWithoutALocalVersionFileTakesVersion00000()
+        {
+            string lujing = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "banben.txt");
+            string banben = File.ReadAllText(lujing);
+            try
+            {
+                Qidong(() =>
+                {
+                    File.WriteAllText(Path.Combine(Gongxiang, "banben.txt"), "00000");
+                    File.Delete("banben.txt");
+                }, fm => Assert.True(Get<RadioButton>(fm, "radioButton1").Checked));
+            }
+            finally
+            {
+                File.WriteAllText(lujing, banben);
+            }
+        }
+
         [Theory]
         [InlineData("true", true)]
         [InlineData("false", false)]

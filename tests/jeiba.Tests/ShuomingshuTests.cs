@@ -78,6 +78,20 @@ namespace jeiba.Tests
         }
 
         [Fact]
+        public void AddingFigureMarksPassesOverBlankLines()
+        {
+            Sta(() =>
+            {
+                File.WriteAllText("shuomingshufigall.txt", "底座1\r\n\r\n齿轮2");
+                Form1 fm = Chuangkou("1.一种箱体，包括底座和齿轮。");
+                RichTextBox r3 = Get<RichTextBox>(fm, "richTextBox3");
+                r3.Select(r3.Text.IndexOf("齿轮"), 2);
+                Get<ToolStripMenuItem>(fm, "添加附图标记ToolStripMenuItem").PerformClick();
+                Assert.Equal("1.一种箱体，包括底座和齿轮(2)。", r3.Text);
+            });
+        }
+
+        [Fact]
         public void SkippingTheAnalysisOpensTheResultWindow()
         {
             Sta(() =>

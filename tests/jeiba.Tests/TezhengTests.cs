@@ -27,10 +27,25 @@ namespace jeiba.Tests
                 string[] tezheng = File.ReadAllText("tezheng.txt").Split('*').Where(t => t != "").ToArray();
                 Assert.Equal(Tezheng.OrderBy(t => t), tezheng.OrderBy(t => t));
                 Assert.Equal(tezheng, Application.OpenForms.OfType<Form14>().Single().richTextBox1.Lines);
+                Assert.Contains("第二齿轮", File.ReadAllText("guolvclaim.txt"));
                 Click(fm, "button5");
                 Assert.Contains("齿轮箱/n", Get<RichTextBox>(fm, "richTextBox2").Text);
                 Click(fm, "button6");
                 Assert.Contains("防护罩", Get<RichTextBox>(fm, "richTextBox2").Text.Split('*'));
+            });
+        }
+
+        [Fact]
+        public void FixedPhrasesMatchCapitalLettersInBothExtractions()
+        {
+            Sta(() =>
+            {
+                File.WriteAllText("tezheng.txt", "");
+                Form1 fm = Chuangkou("1.A轴与B轴连接，所述A轴固定在C座上。");
+                Click(fm, "button1");
+                Assert.Contains("C座", File.ReadAllText("tezheng.txt").Split('*'));
+                fm.tezhengtiqubuyong();
+                Assert.Contains("C座", File.ReadAllText("tezheng.txt").Split('*'));
             });
         }
 
