@@ -1357,8 +1357,9 @@ namespace jeiba
         /// <summary>
         /// Returns true when a must move after b, for entries shaped like "N-M" or "N". A larger N
         /// always moves later. With equal N, a moves later when b's M is the smaller string, unless
-        /// either M is "0" or missing. M values are compared as strings, not numbers, so only equal-length suffixes
-        /// order numerically. Example: ("3-1","2-5") gives true; ("2-5","2-3") gives true.
+        /// either M is "0" or missing. M values are compared as strings, not numbers, so only
+        /// equal-length suffixes order numerically. Example: ("3-1","2-5") gives true; ("2-5","2-3")
+        /// gives true.
         /// </summary>
         public static bool bijiaogang(string a,string b)
         {

@@ -686,7 +686,7 @@ namespace jeiba {
         private void zidongjiancegengxin() {
             string path = System.IO.Directory.GetCurrentDirectory();
             string banben = path + "\\banben.txt";
-            // Without a local version file the server's version counts as new.
+            // Without a local version file, version 00000 stands in for it.
             String fanhui = System.IO.File.Exists(banben) ? System.IO.File.ReadAllText(banben) : "00000";
             if (System.IO.File.Exists("\\\\cikuserver.example\\\\词库下载\\banben.txt")) {
                 // This is a plain text inequality, not a numeric order. Any difference, older or
