@@ -13,8 +13,7 @@ namespace jeiba {
 
     public partial class Form1 : Form {
         public void tezhengtiqu() {
-            string path = "";
-            path = System.IO.Directory.GetCurrentDirectory();
+            string path = System.IO.Directory.GetCurrentDirectory();
             // Each '|'-separated entry of this file is used as a regular expression, so
             // metacharacters in it act as regex syntax.
             string yonghuzidian = System.IO.File.ReadAllText(path + "\\useless_word.txt", System.Text.Encoding.UTF8);
@@ -103,12 +102,12 @@ namespace jeiba {
                         // at 89 before the term is stored.
                         if (find_count(@"/n$|/vn$|/nz$|/x$", p) > 0)
                         {
-                            string testinput = System.Text.RegularExpressions.Regex.Replace(p, "/[a-z]{1,4}", "");
+                            string tezhengci = System.Text.RegularExpressions.Regex.Replace(p, "/[a-z]{1,4}", "");
                             lock (fencitiquciku)
                             {
-                                if (fencitiquciku.Contains(testinput) == false)
+                                if (fencitiquciku.Contains(tezhengci) == false)
                                 {
-                                    fencitiquciku.Add(testinput);
+                                    fencitiquciku.Add(tezhengci);
                                 }
                             }
                         }
@@ -135,7 +134,6 @@ namespace jeiba {
                     }
                     else
                     {
-                        string[] a1 = find_str(p, jiancing);
 
                         Regex re1 = new Regex(p, RegexOptions.IgnoreCase | RegexOptions.Compiled);
                         MatchCollection mactches1 = re1.Matches(jiancing);
@@ -158,9 +156,7 @@ namespace jeiba {
                                     int xinghaoqiantou = m.Value.IndexOf(xinghaoduizhaoxin[0]);
                                     string qiantou1 = new string('*', xinghaoqiantou);
                                     string houtou1 = new string('*', m.Length - xinghaoqiantou - xinghaoduizhaoxin[0].Length);
-                                    string zhuanhuanzhihou = "";
-                                    zhuanhuanzhihou = qiantou1 + xinghaoduizhaoxin[0] + houtou1;
-                                    string mockinput = jiancing;
+                                    string zhuanhuanzhihou = qiantou1 + xinghaoduizhaoxin[0] + houtou1;
                                     int[] xid1 = find_pos(@"\*", zhuanhuanzhihou);
                                     foreach (int i in xid1)
                                     {
@@ -273,10 +269,9 @@ namespace jeiba {
             // written.
             if (System.IO.File.Exists(file) == true)
             {
-                string conent1 = jizhuntezheng1;
                 //文件写入操作.写入固有结构
                 {
-                    System.IO.File.WriteAllText(file, conent1);
+                    System.IO.File.WriteAllText(file, jizhuntezheng1);
                 }
             }
 
@@ -284,8 +279,7 @@ namespace jeiba {
 
         public void tezhengtiqubuyong() {
             string qiengetezheng = "";
-            string path = "";
-            path = System.IO.Directory.GetCurrentDirectory();
+            string path = System.IO.Directory.GetCurrentDirectory();
             string yonghuzidian = System.IO.File.ReadAllText(path + "\\useless_word.txt", System.Text.Encoding.UTF8);
             string yonghuzidian_bujiequ = System.IO.File.ReadAllText(path + "\\useless_word2.txt", System.Text.Encoding.UTF8);
 
@@ -360,9 +354,7 @@ namespace jeiba {
                     // with length 3. The result is "*" + t1 + "**" + t2 + "**", and offsets 0, 3,
                     // 4, 8 and 9 are marked.
                     string houtou2 = new string('*', m.Length - xinghaoqiantou2 - xinghaoduizhaoxin[1].Length);
-                    string zhuanhuanzhihou = "";
-                    zhuanhuanzhihou = qiantou1 + xinghaoduizhaoxin[0] + houtou1 + xinghaoduizhaoxin[1] + houtou2;
-                    string mockinput = jiancing;
+                    string zhuanhuanzhihou = qiantou1 + xinghaoduizhaoxin[0] + houtou1 + xinghaoduizhaoxin[1] + houtou2;
                     int[] xid1 = find_pos(@"\*", zhuanhuanzhihou);
                     foreach (int i in xid1)
                     {
@@ -388,7 +380,6 @@ namespace jeiba {
                             // entries are ignored.
                             break;
                         }
-                    string[] a1 = find_str(p, jiancing);
 
                         Regex re1 = new Regex(p, RegexOptions.IgnoreCase | RegexOptions.Compiled);
                         MatchCollection mactches1 = re1.Matches(jiancing);
@@ -402,9 +393,7 @@ namespace jeiba {
                             int xinghaoqiantou = m.Value.IndexOf(xinghaoduizhaoxin[0]);
                             string qiantou1 = new string('*', xinghaoqiantou);
                             string houtou1 = new string('*', m.Length - xinghaoqiantou - xinghaoduizhaoxin[0].Length);
-                            string zhuanhuanzhihou = "";
-                            zhuanhuanzhihou = qiantou1 + xinghaoduizhaoxin[0] + houtou1;
-                            string mockinput = jiancing;
+                            string zhuanhuanzhihou = qiantou1 + xinghaoduizhaoxin[0] + houtou1;
                             int[] xid1 = find_pos(@"\*", zhuanhuanzhihou);
                             foreach (int i in xid1)
                             {
@@ -448,8 +437,7 @@ namespace jeiba {
                 int dianweizhi = 0;
                 while (!(dianweizhi > qianquedian.Length - 1))
                 {
-                    int zuizhongjieqvtezheng = 0;
-                    zuizhongjieqvtezheng = qianquedian.Length - dianweizhi;
+                    int zuizhongjieqvtezheng = qianquedian.Length - dianweizhi;
                     // shifoupipei is reset for each start offset.
                     int shifoupipei = 0;
                     int tezhengpiancuo = dianweizhi;
@@ -461,8 +449,8 @@ namespace jeiba {
                         System.Console.WriteLine("提取长度" + zuizhongjieqvtezheng.ToString());
                         int jielvweidu = zuizhongjieqvtezheng;
                         int duiyingci = 0;
-                        string csdssss = qianquedian.Substring(tezhengpiancuo, jielvweidu);
-                        System.Console.WriteLine("测试字符串" + csdssss);
+                        string ceshizifuchuan = qianquedian.Substring(tezhengpiancuo, jielvweidu);
+                        System.Console.WriteLine("测试字符串" + ceshizifuchuan);
 
                         // jiancing1 is the cleaned text without position deletions. A count of 1
                         // accepts the substring only if segmentation says it ends in a noun. A
@@ -480,12 +468,12 @@ namespace jeiba {
                                 string text = qianquedian.Substring(tezhengpiancuo, jielvweidu);
                                 var result1 = segmenter1.Cut(text, hmm: true);
                                 Console.WriteLine(string.Join(" ", result1.Select(token => string.Format("{0}/{1}", token.Word, token.Flag))));
-                                string gsdsg = (string.Join(" ", result1.Select(token => string.Format("{0}/{1}", token.Word, token.Flag))));
+                                string fenci = (string.Join(" ", result1.Select(token => string.Format("{0}/{1}", token.Word, token.Flag))));
                                 // The "$" anchors on the last token's tag. This accepts n, nz, vn,
                                 // ng and similar, with up to three trailing digits, or x. The x
                                 // case is allowed only here, where the substring reaches the
                                 // segment end.
-                                if (ismatch(@"/[a-z]?n[a-z]?\d?\d?\d?$", gsdsg) || ismatch(@"/[a-z]?x\d?\d?\d?$", gsdsg))
+                                if (ismatch(@"/[a-z]?n[a-z]?\d?\d?\d?$", fenci) || ismatch(@"/[a-z]?x\d?\d?\d?$", fenci))
                                 {
                                     marker = 1;
                                     if (tezhengkushangxian.Contains(qianquedian.Substring(tezhengpiancuo, jielvweidu)) == false)
@@ -510,8 +498,8 @@ namespace jeiba {
                                 string text = qianquedian.Substring(tezhengpiancuo, jielvweidu);
                                 var result1 = segmenter1.Cut(text, hmm: true);
                                 Console.WriteLine(string.Join(" ", result1.Select(token => string.Format("{0}/{1}", token.Word, token.Flag))));
-                                string gsdsg = (string.Join(" ", result1.Select(token => string.Format("{0}/{1}", token.Word, token.Flag))));
-                                if (ismatch(@"/[a-z]?n[a-z]?\d?\d?\d?$", gsdsg))
+                                string fenci = (string.Join(" ", result1.Select(token => string.Format("{0}/{1}", token.Word, token.Flag))));
+                                if (ismatch(@"/[a-z]?n[a-z]?\d?\d?\d?$", fenci))
                                     if (tezhengkushangxian.Contains(qianquedian.Substring(tezhengpiancuo, jielvweidu)) == false)
                                     {
                                         tezhengkushangxian.Add(qianquedian.Substring(tezhengpiancuo, jielvweidu));
@@ -594,18 +582,17 @@ namespace jeiba {
                     string text = qianquedian;
                     var result1 = segmenter1.Cut(text, hmm: true);
                     Console.WriteLine(string.Join(" ", result1.Select(token => string.Format("{0}/{1}", token.Word, token.Flag))));
-                    string gsdsg = (string.Join(" ", result1.Select(token => string.Format("{0}/{1}", token.Word, token.Flag))));
+                    string fenci = (string.Join(" ", result1.Select(token => string.Format("{0}/{1}", token.Word, token.Flag))));
                     // Any letter n counts here, including one inside a word, not only in a tag.
-                    if (gsdsg.Contains("n"))
+                    if (fenci.Contains("n"))
                         {
-                            int[] a = find_pos("n", gsdsg);
-                            string testing2 = gsdsg.Substring(0, a.Max() + 1);
+                            int[] a = find_pos("n", fenci);
                             string re1 = "/[a-z\\d]+\\s?";
                             string re2 = "";
-                            string testing3 = System.Text.RegularExpressions.Regex.Replace(gsdsg.Substring(0, a.Max() + 1), re1, re2);
-                            if (tezhengkushangxian.Contains(testing3) == false)
+                            string tezhengci = System.Text.RegularExpressions.Regex.Replace(fenci.Substring(0, a.Max() + 1), re1, re2);
+                            if (tezhengkushangxian.Contains(tezhengci) == false)
                             {
-                                tezhengkushangxian.Add(testing3);
+                                tezhengkushangxian.Add(tezhengci);
                             }
                     }
                 }
@@ -676,10 +663,9 @@ namespace jeiba {
             string file = path + "\\tezheng.txt";
             if (System.IO.File.Exists(file) == true)
             {
-                string conent1 = hebingtezheng;
                 //文件写入操作.写入固有结构
                 {
-                    System.IO.File.WriteAllText(file, conent1);
+                    System.IO.File.WriteAllText(file, hebingtezheng);
                 }
             }
         }
