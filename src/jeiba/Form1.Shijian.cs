@@ -59,10 +59,9 @@ namespace jeiba
         private List<string> xiangsitezheng(string chazhao)
         {
             List<string> listsimily = new List<string>();
-            var curpath = "";
-            curpath = Directory.GetCurrentDirectory();
-            var path = File.ReadAllText(curpath + "\\tezheng.txt", Encoding.UTF8);
-            string[] tezhengsplit = find_str(@"[\u4e00-\u9fa5\d\w]+", path);
+            var curpath = Directory.GetCurrentDirectory();
+            var tezheng = File.ReadAllText(curpath + "\\tezheng.txt", Encoding.UTF8);
+            string[] tezhengsplit = find_str(@"[\u4e00-\u9fa5\d\w]+", tezheng);
             foreach (var one in tezhengsplit)
             {
                 // Similarity is scaled to 0–100. Only 50–99 is kept, so an identical term at
@@ -757,7 +756,7 @@ namespace jeiba
 
 
 
-        private void KillProcessfuck(string processName)
+        private void KillProcess(string processName)
         {
             Process[] processes = Process.GetProcesses();
 
@@ -782,7 +781,7 @@ namespace jeiba
                 
             if (File.Exists(Directory.GetCurrentDirectory() + "\\更新.exe"))
             {
-                Process p = Process.Start(Directory.GetCurrentDirectory() + "\\更新.exe");
+                Process.Start(Directory.GetCurrentDirectory() + "\\更新.exe");
 
             }
             else
@@ -790,7 +789,7 @@ namespace jeiba
                 // A missing 更新.exe is created by copying 1.exe. Process.Start does not wait, so
                 // the updater keeps running after this process exits.
                 File.Copy("1.exe", "更新.exe");
-                Process p2 = Process.Start(Directory.GetCurrentDirectory() + "\\更新.exe");
+                Process.Start(Directory.GetCurrentDirectory() + "\\更新.exe");
             }
 
             Environment.Exit(0);
@@ -912,11 +911,9 @@ namespace jeiba
 
             }
 
-            string zimmm = "";
 
             // Emptying these files makes the later analyses in a new session find tezheng1.txt
             // empty and ask for term analysis first.
-            File.WriteAllText(Directory.GetCurrentDirectory() + "\\tezheng1.txt", zimmm);
             File.WriteAllText(Directory.GetCurrentDirectory() + "\\tezheng1.txt", @"");
             File.WriteAllText(Directory.GetCurrentDirectory() + "\\guolvclaim.txt", @"");
             File.WriteAllText(Directory.GetCurrentDirectory() + "\\tezheng.txt", @"");
@@ -926,7 +923,7 @@ namespace jeiba
                 File.Delete(temphebing);//给删了
             }
 
-            KillProcessfuck("超级形缺工具");
+            KillProcess("超级形缺工具");
 
 
         }
@@ -1047,21 +1044,18 @@ namespace jeiba
 
         private void Button3_Click_4(object sender, EventArgs e)
         {
-            var curpath = "";
-            curpath = Directory.GetCurrentDirectory();
 
             var curpathtezheng = Directory.GetCurrentDirectory() + "\\tezheng1.txt";
-            var path0411 = File.ReadAllText(curpathtezheng, Encoding.UTF8);
+            var tezheng = File.ReadAllText(curpathtezheng, Encoding.UTF8);
 
 
-            if (path0411 == "")
+            if (tezheng == "")
             {
                 MessageBox.Show("需要（术语不一致分析）！");
                 return;
             }
 
-            string[] tezhengsplit = find_str(@"[^\*#]+", path0411);
-            string[] arraytezhengsplit = tezhengsplit;
+            string[] tezhengsplit = find_str(@"[^\*#]+", tezheng);
 
             string resultivat = richTextBox3.Text;
 
@@ -1071,16 +1065,16 @@ namespace jeiba
             Dictionary<int, int> distinguish = new Dictionary<int, int>();
             double NumSectencs = 1;
             double NumSectencs2 = 1;
-            double deu = arraytezhengsplit.Length;
-            foreach (string one in arraytezhengsplit)
+            double deu = tezhengsplit.Length;
+            foreach (string one in tezhengsplit)
             {
 
 
                 richTextBox2.Clear();
                 // Progress is the share of features processed; with 40 features, the 10th shows
                 // "25.00%".
-                var dfdfd = string.Format("{0:F}", 100 * NumSectencs2 / deu);
-                richTextBox2.Text = dfdfd + "%";
+                var jindu = string.Format("{0:F}", 100 * NumSectencs2 / deu);
+                richTextBox2.Text = jindu + "%";
                 richTextBox2.Refresh();
                 Application.DoEvents();
                 NumSectencs2 = NumSectencs2 + 1;
@@ -1107,7 +1101,7 @@ namespace jeiba
                             string featurestring = jishufanganTostring(one5, richTextBox3.Text) + beforeposclaimstring(one2, richTextBox3.Text);
                            
 
-                            foreach (string one3 in arraytezhengsplit.ToArray())
+                            foreach (string one3 in tezhengsplit.ToArray())
                             {
 
 
@@ -1199,14 +1193,12 @@ namespace jeiba
             LoadingHelper.ShowLoading("正在进行分析请稍后！！！", this, new ParameterizedThreadStart((o) =>
             {
                 var handlerText = richTextBox3.Text;
-                var curpath = "";
-                curpath = Directory.GetCurrentDirectory();
 
                 var curpathtezheng = Directory.GetCurrentDirectory() + "\\tezheng1.txt";
-                var path0411 = File.ReadAllText(curpathtezheng, Encoding.UTF8);
+                var tezheng = File.ReadAllText(curpathtezheng, Encoding.UTF8);
 
 
-                if (path0411 == "")
+                if (tezheng == "")
                 {
                     // This return only ends the loading callback; the dialog has already told the
                     // user to run the term analysis first.
@@ -1214,8 +1206,7 @@ namespace jeiba
                     return;
                 }
 
-                string[] tezhengsplit = find_str(@"[^\*#]+", path0411);
-                string[] arraytezhengsplit = tezhengsplit;
+                string[] tezhengsplit = find_str(@"[^\*#]+", tezheng);
 
 
                 var weizhidata = File.ReadAllText(Directory.GetCurrentDirectory() + "\\weizhiguanxi.txt");
@@ -1229,7 +1220,7 @@ namespace jeiba
                     // brackets. The same feature is placed on both sides. Example: feature 齿轮 with
                     // pattern "*连接" searches 齿轮[...]*连接齿轮.
                     var rep = Regex.Replace(weizhione, @"\*+", @"[\u4e00-\u9fa5\(\)（）\d]*");
-                    foreach (var tezhengone in arraytezhengsplit)
+                    foreach (var tezhengone in tezhengsplit)
                     {
                         var helpmatch = find_str(tezhengone + rep + tezhengone, handlerText);
                         foreach (var helpmatchone in helpmatch)
@@ -1252,7 +1243,6 @@ namespace jeiba
                 }
                 richTextBox2.AppendText("位置关系分析(beta)：\n"+string.Join("\n",helpweizhi.ToArray()));
 
-                var yanseziweizhi = true;
                 string yanse = @"位置关系分析\(beta\)";
                 // The parentheses are escaped because find_pos takes a pattern. [0] relies on the
                 // header appended just above.
@@ -1316,17 +1306,17 @@ namespace jeiba
 
         private void 调整行间距ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string d199999999 = Microsoft.VisualBasic.Interaction.InputBox("输入行间距", "行间距", "450");
+            string shuru = Microsoft.VisualBasic.Interaction.InputBox("输入行间距", "行间距", "450");
             // Cancel on the input box returns an empty string, which changes nothing. Non-numeric
             // input throws in Convert.ToInt32.
-            if (d199999999 == "")
+            if (shuru == "")
             {
 
 
             }
             else
             {
-                int x = Convert.ToInt32(d199999999);
+                int x = Convert.ToInt32(shuru);
                 richTextBox3.SelectAll();
                 CSetLineSpace.SetLineSpace(richTextBox3, x);
             }
@@ -1334,8 +1324,8 @@ namespace jeiba
 
         private void 调整显示比例ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string d199999999 = Microsoft.VisualBasic.Interaction.InputBox("输入显示比例", "显示比例", "1.7");
-            if (d199999999 == "")
+            string shuru = Microsoft.VisualBasic.Interaction.InputBox("输入显示比例", "显示比例", "1.7");
+            if (shuru == "")
             {
 
 
@@ -1344,7 +1334,7 @@ namespace jeiba
             {
                 // Parsing uses the current culture's decimal separator. ZoomFactor accepts only
                 // values between 1/64 and 64.
-                float x = Convert.ToSingle(d199999999);
+                float x = Convert.ToSingle(shuru);
                 richTextBox3.ZoomFactor = x;
 
 
