@@ -447,7 +447,7 @@ namespace jeiba
         {
             #region 功能升级2
             // Kept because the box is edited in place below and restored at the end.
-            string tmpww = richTextBox3.Text;
+            string yuanwenben = richTextBox3.Text;
             // Only opening brackets, ASCII or full-width, are counted. The line below removes both
             // kinds.
             int zhu = find_count("[\\(\\（]", richTextBox3.Text);
@@ -609,7 +609,7 @@ namespace jeiba
 
             // Puts the user's unstripped text back.
             richTextBox3.Text = null;
-            richTextBox3.AppendText(tmpww);
+            richTextBox3.AppendText(yuanwenben);
 
             {
 

@@ -288,8 +288,7 @@ namespace 超级形缺工具
         }
         public void tezhengtiqu()
         {
-            string addir = "";
-            addir = Directory.GetCurrentDirectory();
+            string addir = Directory.GetCurrentDirectory();
 
 
             string uselessstr = File.ReadAllText(addir + "\\useless_word.txt", Encoding.UTF8);
@@ -342,8 +341,8 @@ namespace 超级形缺工具
             }
             // Tested on the raw text; it matches a numeral in half- or full-width brackets, such
             // as "（1）" or "(12a)".
-            bool bbb = Regex.IsMatch(richTextBox1.Text, @"[\(（]\d+[a-zA-Z]*[\)）]");
-            if (bbb)
+            bool youkuohao = Regex.IsMatch(richTextBox1.Text, @"[\(（]\d+[a-zA-Z]*[\)）]");
+            if (youkuohao)
             {
                 MessageBox.Show("说明书中的附图标记存在括号（1），应当删掉括号！");
             }
@@ -358,8 +357,7 @@ namespace 超级形缺工具
             // place Tiquchongfu reads from.
             File.WriteAllText("shuomingshu.txt", richTextBox1.Text.Replace(" ", ""));
 
-            string addir = "";
-            addir = Directory.GetCurrentDirectory();
+            string addir = Directory.GetCurrentDirectory();
 
 
 
@@ -636,11 +634,11 @@ namespace 超级形缺工具
                             break;
                         }
                         anscurstr = firstnum.Substring(firstnum.Length - xiaweiquchu, xiaweiquchu);
-                        string lastentct = anscurstr.Substring(0, 1);
+                        string zuobianzifu = anscurstr.Substring(0, 1);
                         // Suffixes whose leftmost character is still a digit, letter, dash or
                         // apostrophe are skipped, so counting starts only once a character of the
                         // name precedes the numeral.
-                        if (Form1.find_count(@"[\da-zA-Z\-—']", lastentct) > 0)
+                        if (Form1.find_count(@"[\da-zA-Z\-—']", zuobianzifu) > 0)
                         {
                             continue;
 
@@ -704,20 +702,20 @@ namespace 超级形缺工具
         /// </summary>
         public string jindutiao(int jinduzhi, int jinduzongshu)
         {
-            string anything = "";
+            string jindu = "";
             for (int i = 0; i < jinduzongshu; ++i)
             {
                 if (i <= jinduzhi)
                 {
-                    anything += ">";
+                    jindu += ">";
                 }
                 else
                 {
-                    anything += "=";
+                    jindu += "=";
 
                 }
             }
-            return anything;
+            return jindu;
         }
 
         private void button2_Click(object sender, EventArgs e)
