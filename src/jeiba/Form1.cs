@@ -83,7 +83,7 @@ namespace jeiba {
                     var result = segmenter.Cut(text, hmm: true);
                     string fenci = (string.Join(" ", result.Select(token => string.Format("{0}/{1}", token.Word, token.Flag))));
                     // Star, '#' and digit tokens tagged x turn into '#' separators. This must run
-                    // before the spaces are removed at 77.
+                    // before the spaces are removed.
                     fenci = System.Text.RegularExpressions.Regex.Replace(fenci, @"[\*#\d]/x", "#");
                     fenci = System.Text.RegularExpressions.Regex.Replace(fenci, " ", "");
                     // Spaces are already gone, so [^/#]+ reaches back only to the previous '/'.
@@ -99,7 +99,7 @@ namespace jeiba {
                     Parallel.ForEach(temp1, p =>
                     {
                         // Only runs whose last tag is n, vn, nz or x are kept. Tags are stripped
-                        // at 89 before the term is stored.
+                        // before the term is stored.
                         if (find_count(@"/n$|/vn$|/nz$|/x$", p) > 0)
                         {
                             string tezhengci = System.Text.RegularExpressions.Regex.Replace(p, "/[a-z]{1,4}", "");
@@ -119,7 +119,7 @@ namespace jeiba {
 
             // 开始导入词库
             string gudingdapeiku = System.IO.File.ReadAllText(path + "\\gudingdapei.txt", System.Text.Encoding.UTF8);
-            // Every run of '*' in a gudingdapei entry becomes a capture group, and $1 at 123 is
+            // Every run of '*' in a gudingdapei entry becomes a capture group, and $1 in its replacement is
             // the part to keep. The group accepts '#', so it can span a bracket placeholder.
             gudingdapeiku = Regx_replaceall(gudingdapeiku, @"\*+", @"([\u4e00-\u9fa5a-z\d#]+)");
             string[] gudingduizhao = gudingdapeiku.Split('|');
@@ -177,7 +177,7 @@ namespace jeiba {
                 );
             }
             {
-                // Positions index jiancing as cleaned at 29. They are applied in recorded order,
+                // Positions index jiancing as cleaned at the start. They are applied in recorded order,
                 // which the parallel loops leave unordered.
                 foreach (int i in xinghaoweizhiList.ToArray())
                 {
@@ -193,7 +193,7 @@ namespace jeiba {
             string jizhuntezheng1 = string.Join("*", jizhuntezheng);
             jizhuntezheng1 = System.Text.RegularExpressions.Regex.Replace(jizhuntezheng1, @"[ \u3000\n]", "");
             // The trailing '*' lets the last item match the single-character pattern too. Any
-            // one-character item that survives is dropped by the length check at 176.
+            // one-character item that survives is dropped by the length check below.
             jizhuntezheng1 += "*";
             jizhuntezheng1 = Regx_replaceall(jizhuntezheng1, @"\*[\u4e00-\u9fa5\w]\*", "**");
             string[] qunanbushanghanzi = find_str("[^#\\*]+", jizhuntezheng1);
@@ -226,7 +226,7 @@ namespace jeiba {
                 chaidianwuliao1.Add("上述");
                         foreach (string ii in chaidianCi1)
                 {
-                    // The referring words are kept so the pattern at 206 can still find "所述 name
+                    // The referring words are kept so the pattern below can still find "所述 name
                     // (label)".
                     if (!chaidianwuliao1.Contains(ii))
                     {
@@ -235,8 +235,8 @@ namespace jeiba {
                         daichulijieming = System.Text.RegularExpressions.Regex.Replace(daichulijieming, ii, "#");
                     }
                 }
-                // Picks names written after 所述, 上述, 该 or 前述 with a bracketed reference label. 210
-                // to 212 strip the label and the marker, and only names under 10 characters are
+                // Picks names written after 所述, 上述, 该 or 前述 with a bracketed reference label. The
+                // replacements strip the label and the marker, and only names under 10 characters are
                 // kept.
                 string[] lidushuoming = find_str(@"所述[\u4e00-\u9fa5\w]+[\(\（][\d\w\-]+[\)\）]|上述[\u4e00-\u9fa5\w]+[\(\（][\d\w\-]+[\)\）]|该[\u4e00-\u9fa5\w]+[\(\（][\d\w\-]+[\)\）]|前述[\u4e00-\u9fa5\w]+[\(\（][\d\w\-]+[\)\）]", daichulijieming);
                 {
@@ -299,7 +299,7 @@ namespace jeiba {
 
             string jiancing1 = jiancing;
             string gudingdapeiku1 = System.IO.File.ReadAllText(path + "\\gudingdapei2.txt", System.Text.Encoding.UTF8);
-            // Unlike at 105, this wildcard also accepts '*', so a captured term can run across a
+            // Unlike in tezhengtiqu, this wildcard also accepts '*', so a captured term can run across a
             // punctuation boundary.
             gudingdapeiku1 = Regx_replaceall(gudingdapeiku1, @"\*+", @"([\u4e00-\u9fa5\*a-z\d]+)");
             string[] gudingduizhao1 = gudingdapeiku1.Split('|');
@@ -710,8 +710,8 @@ namespace jeiba {
                 }
                 else {//更新
                     // If any single file differs, all seven are overwritten. ReadAllText honours a
-                    // BOM and WriteAllText writes UTF-8 without one, matching the UTF-8 reads at
-                    // 21 and 104.
+                    // BOM and WriteAllText writes UTF-8 without one, matching the UTF-8 reads of
+                    // tezhengtiqu.
                     System.IO.File.WriteAllText(System.IO.Directory.GetCurrentDirectory() + "\\gudingdapei2.txt", System.IO.File.ReadAllText("\\\\cikuserver.example\\\\词库下载\\gudingdapei2.txt"));
                     System.IO.File.WriteAllText(System.IO.Directory.GetCurrentDirectory() + "\\gudingdapei.txt", System.IO.File.ReadAllText("\\\\cikuserver.example\\\\词库下载\\gudingdapei.txt"));
                     System.IO.File.WriteAllText(System.IO.Directory.GetCurrentDirectory() + "\\userdict.txt", System.IO.File.ReadAllText("\\\\cikuserver.example\\\\词库下载\\userdict.txt"));
