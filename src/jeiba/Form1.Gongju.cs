@@ -445,7 +445,6 @@ namespace jeiba
         /// </summary>
         private void button32_Click_1(object sender, EventArgs e)
         {
-            #region 功能升级2
             // Kept because the box is edited in place below and restored at the end.
             string yuanwenben = richTextBox3.Text;
             // Only opening brackets, ASCII or full-width, are counted. The line below removes both
@@ -604,7 +603,6 @@ namespace jeiba
             }
 
 
-            #endregion
 
 
             // Puts the user's unstripped text back.
