@@ -304,9 +304,9 @@ namespace jeiba {
             gudingdapeiku1 = Regx_replaceall(gudingdapeiku1, @"\*+", @"([\u4e00-\u9fa5\*a-z\d]+)");
             string[] gudingduizhao1 = gudingdapeiku1.Split('|');
             List<int> xinghaoweizhiList = new System.Collections.Generic.List<int>();
-            // Deletions go to jiancingfortest, while jiancing stays intact so each Match.Index
+            // Deletions go to jiancingshanchu, while jiancing stays intact so each Match.Index
             // still lines up with recorded positions.
-            string jiancingfortest = jiancing;
+            string jiancingshanchu = jiancing;
             // The useless-word pass runs only when both word files are non-empty.
             if (yonghuzidian != "" && yonghuzidian_bujiequ != "")
             {
@@ -327,7 +327,7 @@ namespace jeiba {
                                 if (xinghaoweizhiList.Contains(i + m.Index) == false)
                                 {
                                     xinghaoweizhiList.Add(i + m.Index);
-                                    jiancingfortest = deletezifu(i + m.Index, jiancingfortest);
+                                    jiancingshanchu = deletezifu(i + m.Index, jiancingshanchu);
                                 }
                             }
                         }
@@ -361,7 +361,7 @@ namespace jeiba {
                         if (xinghaoweizhiList.Contains(i + m.Index) == false)
                         {
                             xinghaoweizhiList.Add(i + m.Index);
-                            jiancingfortest = deletezifu(i + m.Index, jiancingfortest);
+                            jiancingshanchu = deletezifu(i + m.Index, jiancingshanchu);
                         }
 
                     }
@@ -400,7 +400,7 @@ namespace jeiba {
                                 if (xinghaoweizhiList.Contains(i + m.Index) == false)
                                 {
                                     xinghaoweizhiList.Add(i + m.Index);
-                                    jiancingfortest = deletezifu(i + m.Index, jiancingfortest);
+                                    jiancingshanchu = deletezifu(i + m.Index, jiancingshanchu);
                                 }
 
                             }
@@ -417,13 +417,12 @@ namespace jeiba {
                 }
             }
             string temp = "*";//用于存放过滤后的剩余文字
-            string shanqiancunfangjianchaquedianbian = jiancingfortest;
 
 
 
             // The whole useless_word2 content is one pattern. If that content is empty, '*' is
             // inserted between every character.
-            temp = System.Text.RegularExpressions.Regex.Replace(shanqiancunfangjianchaquedianbian, yonghuzidian_bujiequ, "*");
+            temp = System.Text.RegularExpressions.Regex.Replace(jiancingshanchu, yonghuzidian_bujiequ, "*");
             qiengetezheng = temp;
             System.IO.File.WriteAllText(path + "\\guolvclaim.txt", qiengetezheng);
             string[] tezhengkuanqianquedian = find_str("[^\\*#]+", qiengetezheng);//获取每个*#之间的文字
@@ -432,7 +431,6 @@ namespace jeiba {
             foreach (string qianquedian in tezhengkuanqianquedian)
             {
                 tezhengshuliang += 1;
-                string wailiannedong = qianquedian;
                 int shijindeshifoupingduimarker = 0;
                 int dianweizhi = 0;
                 while (!(dianweizhi > qianquedian.Length - 1))
